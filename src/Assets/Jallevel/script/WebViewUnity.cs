@@ -1,0 +1,69 @@
+using System;
+using System.Collections;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class WebViewUnity : MonoBehaviour
+{
+    [NonSerialized]
+    private static  bool isClearCache;
+
+    private string lastRequestedUrl;
+
+    private bool loadRequest;
+
+    [NonSerialized]
+    private static  Hashtable dicViews;
+
+    public static object getTagForName(string viewname)
+    {
+        if (dicViews == null)
+        {
+            dicViews = new Hashtable();
+            return 0;
+        }
+        return dicViews.ContainsKey(viewname) ? dicViews[viewname] : 0;
+    }
+
+    public static int createNewTagForName(string viewname)
+    {
+        int num = 10;
+        if (dicViews == null)
+        {
+            dicViews = new Hashtable();
+        }
+        System.Collections.IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(dicViews.Keys);
+        while (enumerator.MoveNext())
+        {
+            object obj = enumerator.Current;
+            if (!(obj is string))
+            {
+                obj = RuntimeServices.Coerce(obj, typeof(string));
+            }
+            string text = (string)obj;
+            int num2 = RuntimeServices.UnboxInt32(dicViews[text]);
+            UnityRuntimeServices.Update(enumerator, text);
+            if (num <= num2)
+            {
+                num = num2 + 1;
+            }
+        }
+        ((dicViews != null) ? dicViews : (dicViews = new Hashtable()))[viewname] = num;
+        Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("createNewTagForName -- [", num.ToString()), "]("), viewname), ")"));
+        return num;
+    }
+
+    public static void AddWebRect(string url, int left, int top, int width, int height, string viewname)
+    {
+    }
+
+    public static void AddBundleWebRect(string pathname, string filename, string filetype, int left, int top, int width, int height, string viewname)
+    {
+    }
+
+    public static void RemoveWebRectByName(string viewname)
+    {
+    }
+}
