@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine and the Boo and UnityScript runtimes: only the members WebViewUnity calls.
+// Stand-in for Unity and the Boo and UnityScript runtimes.
 using System;
 using System.Collections;
 
@@ -6,6 +6,11 @@ namespace UnityEngine
 {
     public class MonoBehaviour
     {
+    }
+
+    public static class Application
+    {
+        public static string streamingAssetsPath => Environment.CurrentDirectory + "/StreamingAssets";
     }
 
     public static class Debug

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Runtime.InteropServices;
 using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityScript.Lang;
@@ -55,15 +56,29 @@ public class WebViewUnity : MonoBehaviour
         return num;
     }
 
+    [DllImport("__Internal")]
+    private static extern void _AddWebRect(string url, int left, int top, int width, int height, int tag);
+
+    [DllImport("__Internal")]
+    private static extern void _RemoveWebRect(int tag);
+
     public static void AddWebRect(string url, int left, int top, int width, int height, string viewname)
     {
+        int tag = (int)getTagForName(viewname);
+        _AddWebRect(url, left, top, width, height, tag == 0 ? createNewTagForName(viewname) : tag);
     }
 
     public static void AddBundleWebRect(string pathname, string filename, string filetype, int left, int top, int width, int height, string viewname)
     {
+        AddWebRect($"file://{Application.streamingAssetsPath}/{pathname}/{filename}.{filetype}", left, top, width, height, viewname);
     }
 
     public static void RemoveWebRectByName(string viewname)
     {
+        int tag = (int)getTagForName(viewname);
+        if (tag != 0)
+        {
+            _RemoveWebRect(tag);
+        }
     }
 }
