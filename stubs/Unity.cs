@@ -26,8 +26,6 @@ namespace Boo.Lang.Runtime
         public static object Coerce(object value, Type type) => Convert.ChangeType(value, type);
 
         public static int UnboxInt32(object value) => Convert.ToInt32(value);
-
-        public static string op_Addition(string left, string right) => left + right;
     }
 }
 

@@ -35,7 +35,7 @@ public class WebViewUnity : MonoBehaviour
         {
             dicViews = new Hashtable();
         }
-        System.Collections.IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(dicViews.Keys);
+        IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(dicViews.Keys);
         while (enumerator.MoveNext())
         {
             object obj = enumerator.Current;
@@ -51,8 +51,8 @@ public class WebViewUnity : MonoBehaviour
                 num = num2 + 1;
             }
         }
-        ((dicViews != null) ? dicViews : (dicViews = new Hashtable()))[viewname] = num;
-        Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("createNewTagForName -- [", num.ToString()), "]("), viewname), ")"));
+        dicViews[viewname] = num;
+        Debug.Log("createNewTagForName -- [" + num + "](" + viewname + ")");
         return num;
     }
 
