@@ -30,7 +30,7 @@ public class WebViewUnity : MonoBehaviour
 
     public static int createNewTagForName(string viewname)
     {
-        int num = 10;
+        int tag = 10;
         if (dicViews == null)
         {
             dicViews = new Hashtable();
@@ -43,17 +43,17 @@ public class WebViewUnity : MonoBehaviour
             {
                 obj = RuntimeServices.Coerce(obj, typeof(string));
             }
-            string text = (string)obj;
-            int num2 = RuntimeServices.UnboxInt32(dicViews[text]);
-            UnityRuntimeServices.Update(enumerator, text);
-            if (num <= num2)
+            string name = (string)obj;
+            int usedTag = RuntimeServices.UnboxInt32(dicViews[name]);
+            UnityRuntimeServices.Update(enumerator, name);
+            if (tag <= usedTag)
             {
-                num = num2 + 1;
+                tag = usedTag + 1;
             }
         }
-        dicViews[viewname] = num;
-        Debug.Log("createNewTagForName -- [" + num + "](" + viewname + ")");
-        return num;
+        dicViews[viewname] = tag;
+        Debug.Log("createNewTagForName -- [" + tag + "](" + viewname + ")");
+        return tag;
     }
 
     [DllImport("__Internal")]
